@@ -99,7 +99,8 @@ public static class Game {
 	static void Print() {
 		foreach (GUIControl c in GUI.drawn)
 			Console.WriteLine($"{c.kind} \"{c.text}\" at {c.position.x},{c.position.y} {c.position.width}x{c.position.height}");
-		if (ActivePlanes() != "") Console.WriteLine("Active: " + ActivePlanes());
+		string planes = ActivePlanes();
+		if (planes != "") Console.WriteLine("Active: " + planes);
 		ObjectRotator rotator = Find<ObjectRotator>();
 		if (rotator) Console.WriteLine("Rotator z: " + rotator.transform.eulerAngles.z);
 		AudioSource audio = Find<AudioSource>();
